@@ -476,7 +476,7 @@ namespace TalleLin {
 			int i = 0;
 			for (j = 1; j < m; j++) {
 				while (i > 0 && !P.Substring(j,1).Equals(P.Substring(i,1) ) ) {
-					i = Overlap[i];
+					i = Overlap[i-1];
 				} // while
 				if (P.Substring(j,1).Equals(P.Substring(i,1)) ) i++;
 				
@@ -494,7 +494,7 @@ namespace TalleLin {
 			string newString = "";
 			
 			do {
-				if (dirPath[ dirPath.Length - scannerNumber] != '\\') {
+				if (dirPath[ dirPath.Length - scannerNumber] != Path.DirectorySeparatorChar) {
 					newString = dirPath[dirPath.Length - scannerNumber] + newString;	// string concatenation
 					scannerNumber++;
 				}
@@ -536,25 +536,25 @@ namespace TalleLin {
 			int d;
 			string minScope = "";
 			
-			// Set when the backslash has been found.
+			// Set when the separator has been found.
 			bool e = false;
 			
-			// With no backslash, the scan below would run past the start of the string, so the
+			// With no separator, the scan below would run past the start of the string, so the
 			// method returns early.
-			if (fullpath.IndexOf('\\') < 0) return;
+			if (fullpath.IndexOf(Path.DirectorySeparatorChar) < 0) return;
 			
 			c = fullpath.Length - 1;
 			d = new int();
 			d = 0;
 			
-			// Scan it from right to find the backslash, adjust the length to get the specific directory path.
+			// Scan it from right to find the separator, adjust the length to get the specific directory path.
 			do {
-				if (fullpath[c] != '\\') c--;
+				if (fullpath[c] != Path.DirectorySeparatorChar) c--;
 				else e = true;
 			} while (e == false);
 			
 			// Here, we construct a string that has format of directory path. From root of the specific volume to the containing folder.
-			// Copy the characters up to and including the last backslash, so "C:\anything\file" becomes "C:\anything\".
+			// Copy the characters up to and including the last separator, so "C:\anything\file" becomes "C:\anything\".
 			for (d = 0 ; d <= c ; d++) {
 				minScope = minScope + fullpath[d];
 			}
