@@ -147,7 +147,7 @@ namespace TalleLin {
 				searchTimeInSeconds = (hourSearchTime*3600) + (minuteSearchTime*60) + secondSearchTime;
 				
 				// Find the elapsed time.
-				int elapsedTimeInSeconds = searchTimeInSeconds - initTimeInSeconds;
+				int elapsedTimeInSeconds = (searchTimeInSeconds - initTimeInSeconds + 86400) % 86400;
 				// Splits the seconds into hours, minutes and seconds. For example, 3725 seconds
 				// gives 1 hour, 2 minutes and 5 seconds, shown as "1:02:05".
 				int recomputedHour = elapsedTimeInSeconds / 3600;
@@ -233,7 +233,7 @@ namespace TalleLin {
 		/// </summary>
 		void RecDirCount(string sDir) {
 			try {
-				foreach (string d in Directory.GetDirectories(sDir)) {
+				foreach (string d in Directory.GetDirectories(sDir)) try {
 					// If checkBoxFolders is checked, search folders. If not, then don't.
 					if (checkBoxFolders.Checked) {
 						nFilesFolders++;
@@ -246,11 +246,11 @@ namespace TalleLin {
 						}
 					}
 
-					// A folder that throws stops the count for its remaining siblings as well,
-					// since the catch is outside the loop. RecDirSearch stops at the same place,
+					// A folder that throws stops the count for itself only, since each folder
+					// has its own catch. RecDirSearch stops at the same place,
 					// so the two totals stay matched.
 					RecDirCount(d);				// Recurse to search (count, I mean) underneath folders as well.
-				}
+				} catch (Exception) {}
 			} catch (Exception) {}
 		}
 		
@@ -339,9 +339,9 @@ namespace TalleLin {
 			
 			// To search all the files in the harddisk, recursion is used. Searching in every directory, and searching in every subdirectories of each directory.
 			try {
-				// When a folder cannot be read, the catch outside the loop ends the search of its
-				// remaining siblings too.
-				foreach (string d in Directory.GetDirectories(sDir)) {
+				// When a folder cannot be read, its own catch ends the search of that folder
+				// only; its remaining siblings are still searched.
+				foreach (string d in Directory.GetDirectories(sDir)) try {
 					// If checkBoxFolders is checked, search for folders, too. If not, then don't.
 					if (checkBoxFolders.Checked) {
 						// For ProgressBar
@@ -424,7 +424,7 @@ namespace TalleLin {
 					// Recursion happens after this folder's files have been handled, so results
 					// are listed depth-first in order.
 					RecDirSearch(d);				// Recurse to search underneath folders as well.
-				}
+				} catch (Exception) {}
 			} catch (Exception) {}
 		}
 		
@@ -439,7 +439,7 @@ namespace TalleLin {
 			
 			int j = 0;
 			int i = 0;
-			bool result = false;
+			bool result = m == 0;
 			
 			while (i < n && !result) {
 				while (j > 0 && !P.Substring(j, 1).Equals(T.Substring(i, 1)) ) {
@@ -469,7 +469,7 @@ namespace TalleLin {
 			// Initialize.
 			int[] Overlap = new int[m];
 			// Each Overlap[j] holds the length of a prefix of P that ends at position j.
-			Overlap[0] = 0;
+			if (m > 0) Overlap[0] = 0;
 			
 			// Looping
 			int j = 1;

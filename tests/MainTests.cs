@@ -100,6 +100,23 @@ namespace TalleLin.Tests {
 			Assert.Equal(bar.Maximum, bar.Value);
 			Assert.Equal("100", Find<Label>("labelSearchingPercentage").Text);
 			Assert.True(Find<TextBox>("textBoxContaining").Enabled);
+			
+			// A folder that cannot be read skips only itself: the first of x and y met is gone
+			// before its files are listed, and the other one's file is still found.
+			foreach (string name in new[] { "x", "y" }) {
+				Directory.CreateDirectory(Path.Combine(root, name));
+				File.WriteAllText(Path.Combine(root, name, "notes.txt"), "");
+			}
+			string gone = null;
+			Label onScan = Find<Label>("labelOnScan");
+			onScan.TextChanged += delegate {
+				if (gone == null && Path.GetDirectoryName(onScan.Text) == root && Path.GetFileName(onScan.Text).Length == 1) {
+					gone = Path.GetFileName(onScan.Text);
+					Directory.Delete(onScan.Text, true);
+				}
+			};
+			string[] found = Search("notes").OrderBy(n => n, StringComparer.Ordinal).ToArray();
+			Assert.Equal(new[] { "notes.txt", "sub/Notes-2.md", "sub/notes-dir", (gone == "x" ? "y" : "x") + "/notes.txt" }, found);
 		}
 		
 		[Fact]
@@ -128,6 +145,8 @@ namespace TalleLin.Tests {
 			Assert.Equal(new[] { "notes.txt", "sub/notes-dir" }, Search("notes"));
 			type.Text = "TXT";
 			Assert.Equal(new[] { "sub/notes-dir" }, Search("notes"));
+			type.Text = "md";
+			Assert.Equal(new[] { "sub", "sub/Notes-2.md", "sub/notes-dir" }, Search(""));
 		}
 		
 		[Fact]
