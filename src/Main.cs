@@ -13,9 +13,9 @@ namespace TalleLin {
 		/// <summary>
 		/// Total of files and folders the search will visit; it becomes the progress bar maximum.
 		/// </summary>
-		int nFilesFolders = new int();
-		int filesFound = new int();
-		int foldersFound = new int();
+		int nFilesFolders;
+		int filesFound;
+		int foldersFound;
 		
 		private IContainer components;
 		private TextBox textBoxContaining;
@@ -262,10 +262,10 @@ namespace TalleLin {
 			// If checkBoxFiles is not checked, don't search for files. If it is, then search files in current folder too.
 			if (checkBoxFiles.Checked) {
 				// KMPSearch paramsters requirement. For Searching.
-				string T = new string(textBoxContaining.Text.ToCharArray() );
+				string T = textBoxContaining.Text;
 				
 				// KMPSearch paramsters requirement. For Searching. For "type / extension".
-				string T3 = new string(textBoxTypeExtension.Text.ToCharArray() );
+				string T3 = textBoxTypeExtension.Text;
 				
 				// To search all the files in the harddisk, recursion is used. Searching in every directory, and searching in every subdirectories of each directory.
 				try {
@@ -292,7 +292,7 @@ namespace TalleLin {
 						
 						// The call that follows passes the user's text as the pattern and the name
 						// as the text. The argument order of KMPSearch is pattern first.
-						string P = new string(filename.ToCharArray() );
+						string P = filename;
 						
 						// If KMPSearch returns true, the file has been found!
 						if (KMPSearch(T.Length, P.Length, T, P) == true) {
@@ -332,10 +332,10 @@ namespace TalleLin {
 		/// </summary>
 		void RecDirSearch(string sDir) {
 			// KMPSearch paramsters requirement. For Searching.
-			string T = new string(textBoxContaining.Text.ToCharArray() );
+			string T = textBoxContaining.Text;
 			
 			// KMPSearch paramsters requirement. For Searching. For "type / extension".
-			string T3 = new string(textBoxTypeExtension.Text.ToCharArray() );
+			string T3 = textBoxTypeExtension.Text;
 			
 			// To search all the files in the harddisk, recursion is used. Searching in every directory, and searching in every subdirectories of each directory.
 			try {
@@ -362,7 +362,7 @@ namespace TalleLin {
 							T = T.ToLower();
 						}
 						
-						string P = new string(dirname.ToCharArray() );
+						string P = dirname;
 						if (KMPSearch(T.Length, P.Length, T, P) == true) {
 							foldersFound++;
 							listBoxFilesFoldersFound.Items.Add(d);
@@ -390,7 +390,7 @@ namespace TalleLin {
 								filename = filename.ToLower();
 								T = T.ToLower();
 							}
-							string P = new string(filename.ToCharArray() );
+							string P = filename;
 							
 							// If KMPSearch returns true, the file has been found!
 							if (KMPSearch(T.Length, P.Length, T, P) == true) {
@@ -434,8 +434,7 @@ namespace TalleLin {
 		bool KMPSearch(int m, int n, string P, string T) {
 			// Returns true as soon as the first full match ends. Characters are compared one at a
 			// time as single-character substrings, so the comparison is ordinal.
-			int[] overlap = new int[m];
-			overlap = Overlap(m, P);
+			int[] overlap = Overlap(m, P);
 			
 			int j = 0;
 			int i = 0;
@@ -544,8 +543,6 @@ namespace TalleLin {
 			if (fullpath.IndexOf(Path.DirectorySeparatorChar) < 0) return;
 			
 			c = fullpath.Length - 1;
-			d = new int();
-			d = 0;
 			
 			// Scan it from right to find the separator, adjust the length to get the specific directory path.
 			do {
