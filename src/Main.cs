@@ -533,10 +533,10 @@ namespace TalleLin {
 		void OpenContainingFolder(string fullpath) {
 			int c;
 			int d;
-			string minScope = "";
+			string containingFolder = "";
 			
 			// Set when the separator has been found.
-			bool e = false;
+			bool separatorFound = false;
 			
 			// With no separator, the scan below would run past the start of the string, so the
 			// method returns early.
@@ -547,17 +547,17 @@ namespace TalleLin {
 			// Scan it from right to find the separator, adjust the length to get the specific directory path.
 			do {
 				if (fullpath[c] != Path.DirectorySeparatorChar) c--;
-				else e = true;
-			} while (e == false);
+				else separatorFound = true;
+			} while (separatorFound == false);
 			
 			// Here, we construct a string that has format of directory path. From root of the specific volume to the containing folder.
 			// Copy the characters up to and including the last separator, so "C:\anything\file" becomes "C:\anything\".
 			for (d = 0 ; d <= c ; d++) {
-				minScope = minScope + fullpath[d];
+				containingFolder = containingFolder + fullpath[d];
 			}
 			
 			try {
-				Process.Start(minScope);
+				Process.Start(containingFolder);
 			} catch (Exception error) {
 				MessageBox.Show(error.Message);
 			}
